@@ -1,0 +1,87 @@
+namespace Commons.Forms
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.IO;
+    using System.Windows.Forms;
+
+    public class frmShowImage : BaseForm
+    {
+        private IContainer components = null;
+
+        public frmShowImage(string path)
+        {
+            this.InitializeComponent();
+            // A path that does not exist leaves the picture box empty.
+            if (File.Exists(path))
+            {
+                if (this.pictureBox1.Image != null)
+                {
+                    this.pictureBox1.Image.Dispose();
+                }
+                Image image = GetImage(path);
+                this.pictureBox1.Image = image;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void frmShowImage_Load(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Opens the file read-only. Returns null when the file does not exist.
+        /// </summary>
+        public Image GetImage(string path)
+        {
+            if (File.Exists(path))
+            {
+                using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                {
+                    Image image = Image.FromStream(stream);
+                    stream.Close();
+                    return image;
+                }
+            }
+            return null;
+        }
+
+        private void InitializeComponent()
+        {
+            this.pictureBox1 = new PictureBox();
+            ((ISupportInitialize) this.pictureBox1).BeginInit();
+            base.SuspendLayout();
+            this.pictureBox1.Dock = DockStyle.Fill;
+            this.pictureBox1.Location = new Point(0, 0);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new Size(0x27b, 462);
+            this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.pictureBox1.TabIndex = 0;
+            this.pictureBox1.TabStop = false;
+            base.Appearance.BackColor = Color.FromArgb(0xeb, 0xec, 0xef);
+            base.Appearance.Options.UseBackColor = true;
+            base.AutoScaleDimensions = new SizeF(7f, 14f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x27b, 462);
+            base.Controls.Add(this.pictureBox1);
+            base.FormBorderStyle = FormBorderStyle.FixedSingle;
+            base.Name = "frmShowImage";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "显示车辆图片";
+            base.Load += new EventHandler(this.frmShowImage_Load);
+            ((ISupportInitialize) this.pictureBox1).EndInit();
+            base.ResumeLayout(false);
+        }
+
+         PictureBox pictureBox1=null;
+    }
+}
