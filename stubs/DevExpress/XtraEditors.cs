@@ -98,7 +98,9 @@ namespace DevExpress.XtraEditors
     {
         public LabelControl()
         {
+            // Like DevExpress's label: sized to its text, with no background of its own.
             this.AutoSize = true;
+            this.BackColor = Color.Transparent;
             this.Appearance = new AppearanceObject(this);
         }
 
