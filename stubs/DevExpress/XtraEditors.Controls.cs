@@ -1,9 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.Controls (DevExpress WinForms is served by no registry): the
-// enums and collections that Commons.Forms uses.
+// enums and the editor button that Commons.Forms uses.
 namespace DevExpress.XtraEditors.Controls
 {
-    using System.Collections.Generic;
-
     public enum BorderStyles
     {
         Default,
@@ -39,32 +37,5 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public ButtonPredefines Kind { get; private set; }
-    }
-
-    public class EditorButtonCollection : List<EditorButton>
-    {
-    }
-
-    /// <summary>
-    /// The items of a ComboBoxEdit, changed without raising its SelectedIndexChanged.
-    /// </summary>
-    public class ComboBoxItemCollection
-    {
-        private readonly ComboBoxEdit owner;
-
-        public ComboBoxItemCollection(ComboBoxEdit owner)
-        {
-            this.owner = owner;
-        }
-
-        public void Add(object item)
-        {
-            this.owner.ChangeItems(() => this.owner.Items.Add(item));
-        }
-
-        public void Clear()
-        {
-            this.owner.ChangeItems(() => this.owner.Items.Clear());
-        }
     }
 }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.Repository
     using DevExpress.LookAndFeel;
     using DevExpress.Utils;
     using DevExpress.XtraEditors.Controls;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
 
@@ -64,13 +65,15 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox(ComboBoxEdit owner) : base(owner)
         {
             this.owner = owner;
-            this.Items = new ComboBoxItemCollection(owner);
-            this.Buttons = new EditorButtonCollection();
+            this.Buttons = new List<EditorButton>();
         }
 
-        public ComboBoxItemCollection Items { get; private set; }
+        public ComboBox.ObjectCollection Items
+        {
+            get { return this.owner.Items; }
+        }
 
-        public EditorButtonCollection Buttons { get; private set; }
+        public List<EditorButton> Buttons { get; private set; }
 
         public TextEditStyles TextEditStyle
         {

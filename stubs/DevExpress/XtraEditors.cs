@@ -133,14 +133,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// SelectedIndexChanged is raised when SelectedIndex becomes another value, by the user or by
-    /// code; changing Items raises nothing.
+    /// SelectedIndexChanged is the combo box's own: raised when SelectedIndex becomes another value,
+    /// by the user or by code; adding or clearing Items raises nothing.
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
-        private int raisedIndex = -1;
-        private bool changingItems;
-
         public ComboBoxEdit()
         {
             this.Properties = new RepositoryItemComboBox(this);
@@ -149,36 +146,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties { get; private set; }
 
         public IStyleController StyleController { get; set; }
-
-        public new event EventHandler SelectedIndexChanged;
-
-        internal void ChangeItems(Action change)
-        {
-            this.changingItems = true;
-            try
-            {
-                change();
-            }
-            finally
-            {
-                this.changingItems = false;
-                this.raisedIndex = this.SelectedIndex;
-            }
-        }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            if (this.changingItems || (this.SelectedIndex == this.raisedIndex))
-            {
-                return;
-            }
-            this.raisedIndex = this.SelectedIndex;
-            if (this.SelectedIndexChanged != null)
-            {
-                this.SelectedIndexChanged(this, e);
-            }
-        }
     }
 
     public class PictureEdit : PictureBox

@@ -19,8 +19,13 @@ namespace Commons.Forms.Tests
                 Assert.NotNull(form.Controls.OfType<PictureBox>().Single().Image);
                 Func<int> work = () => 1;
                 form.Shown += (s, e) => work.BeginInvoke(form.CloseForm, null);
+                bool timedOut = false;
+                Timer guard = new Timer { Interval = 10000 };
+                guard.Tick += (s, e) => { timedOut = true; form.Close(); };
+                guard.Start();
                 form.ShowDialog();
-                Assert.False(form.Visible);
+                guard.Stop();
+                Assert.False(timedOut);
             }
         }
 
