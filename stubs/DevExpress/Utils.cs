@@ -22,9 +22,6 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private readonly Control owner;
-        private Color backColor;
-        private Color foreColor;
-        private Font font;
 
         public AppearanceObject(Control owner)
         {
@@ -40,32 +37,20 @@ namespace DevExpress.Utils
 
         public Color BackColor
         {
-            get { return this.backColor; }
-            set
-            {
-                this.backColor = value;
-                this.owner.BackColor = value;
-            }
+            get { return this.owner.BackColor; }
+            set { this.owner.BackColor = value; }
         }
 
         public Color ForeColor
         {
-            get { return this.foreColor; }
-            set
-            {
-                this.foreColor = value;
-                this.owner.ForeColor = value;
-            }
+            get { return this.owner.ForeColor; }
+            set { this.owner.ForeColor = value; }
         }
 
         public Font Font
         {
-            get { return this.font; }
-            set
-            {
-                this.font = value;
-                this.owner.Font = value;
-            }
+            get { return this.owner.Font; }
+            set { this.owner.Font = value; }
         }
     }
 }
