@@ -84,7 +84,8 @@ namespace Commons.Forms
             // not only to this form.
             RepositoryItem.EditValueChangedFiringDelay = 999999;
             // 0x5a0 is 1440 and 0x640 is 1600. Any screen wider than 1440 and taller than 900
-            // counts as the 1920x1080 layout, e.g. 1600x1050.
+            // counts as the 1920x1080 layout, e.g. 1600x1050; one wider than 1440 and 900 high,
+            // e.g. 1600x900, counts as the 1600x900 layout.
             if ((this.width > 0x5a0) && (this.heigth > 900))
             {
                 Is1920And1080 = true;
@@ -98,7 +99,7 @@ namespace Commons.Forms
                 {
                     Is1600And900 = false;
                 }
-                else if ((this.width > 0x5a0) && (this.heigth > 900))
+                else if ((this.width > 0x5a0) && (this.heigth >= 900))
                 {
                     Is1440And900 = false;
                     Is1600And900 = true;
@@ -257,14 +258,14 @@ namespace Commons.Forms
             {
                 return false;
             }
-            if ((width != 0) && (width != 0))
+            if ((width != 0) && (heigth != 0))
             {
                 base.Size = new Size(width, heigth);
             }
             else
             {
-                // Used when the scaled width comes out as 0, e.g. a zero-width size under type 1
-                // or 2.
+                // Used when the scaled width or height comes out as 0, e.g. a zero-width size
+                // under type 1 or 2.
                 base.Size = size;
             }
             return true;

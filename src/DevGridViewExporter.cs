@@ -9,6 +9,7 @@ namespace Commons.Forms
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Globalization;
+    using System.IO;
     using System.Windows.Forms;
 
     /// <summary>
@@ -109,17 +110,19 @@ namespace Commons.Forms
                 {
                     // Excel path: below 65536 rows uses .xls, below 1048576 uses .xlsx, and
                     // anything larger uses text. Other path: HTML below 65536 rows, text
-                    // otherwise.
+                    // otherwise. The file name takes the extension of what is written.
                     if (num < 0x10000)
                     {
                         provider = new ExportXlsProvider(fileName);
                     }
                     else if (num < 0x100000)
                     {
+                        fileName = Path.ChangeExtension(fileName, ".xlsx");
                         provider = new ExportXlsxProvider(fileName);
                     }
                     else
                     {
+                        fileName = Path.ChangeExtension(fileName, ".txt");
                         provider = new ExportTxtProvider(fileName);
                     }
                 }
@@ -129,6 +132,7 @@ namespace Commons.Forms
                 }
                 else
                 {
+                    fileName = Path.ChangeExtension(fileName, ".txt");
                     provider = new ExportTxtProvider(fileName);
                 }
                 // The progress bar is reused as a 0–100 scale for the write step, fed by

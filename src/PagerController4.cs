@@ -18,9 +18,8 @@ namespace Commons.Forms
         {
             set
             {
-                // Only values above PageMax are clamped; a negative value is stored as is, and the
-                // getter then reports 0.
-                this.pageIndex = (value > PageMax) ? PageMax : value;
+                // Values above PageMax are clamped to PageMax, and values below 0 to 0.
+                this.pageIndex = (value > PageMax) ? PageMax : ((value < 0) ? 0 : value);
                 // Shows one-based page over page count: index 0 with PageMax 4 gives "1/5".
                 this.lblIndex.Text = string.Format("{0}/{1}", (this.pageIndex + 1).ToString(), (this.PageMax + 1).ToString());
             }
@@ -41,7 +40,8 @@ namespace Commons.Forms
             set
             {
                 totalRecord = value;
-                this.lblIndex.Text = string.Format("{0}/{1}", (this.pageIndex + 1).ToString(), (this.PageMax + 1).ToString());
+                // A stale index past the new PageMax shows as the first page, as PageIndex reads it.
+                this.lblIndex.Text = string.Format("{0}/{1}", (this.PageIndex + 1).ToString(), (this.PageMax + 1).ToString());
             }
         }
 
@@ -73,15 +73,14 @@ namespace Commons.Forms
 
         private void btnGo_Click(object sender, EventArgs e)
         {
-            try
+            int page;
+            // The box holds a one-based page number, so "3" becomes index 2. Empty, non-numeric
+            // or out-of-int-range text is ignored, so no page change is sent.
+            if (int.TryParse(this.txtPageNo.Text.Trim(), out page))
             {
-                // The box holds a one-based page number, so "3" becomes index 2. Empty,
-                // non-numeric or out-of-int-range text throws and is swallowed, so no page change
-                // is sent.
-                this.PageIndex = int.Parse(this.txtPageNo.Text.Trim()) - 1;
+                this.PageIndex = page - 1;
                 SendCurrentPageChanged();
             }
-            catch (Exception) { }
         }
 
         protected override void Dispose(bool disposing)

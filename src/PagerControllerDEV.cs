@@ -464,9 +464,8 @@ namespace Commons.Forms
 			{
 				pageSize = value;
 				txtTmpSize.Text = pageSize.ToString();
-				// Shows 0 pages and 0 records until TotalRecord is assigned again. The page list
-				// is not rebuilt here.
-				lblPageInfo.Text = string.Format("每页 {0} 条，共 {1} 页，总计 {2} 条记录。", pageSize, 0, 0);
+				// Rebuilds the page list and the summary for the records already counted.
+				TotalRecord = totalRecord;
 			}
 		}
 
@@ -613,7 +612,9 @@ namespace Commons.Forms
 		private void btnFirstPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageMin;
+			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
+			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				// The event arguments are null. Handlers read the state from the sender's
@@ -625,7 +626,9 @@ namespace Commons.Forms
 		private void btnPrevPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PagePrev;
+			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
+			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -635,7 +638,9 @@ namespace Commons.Forms
 		private void btnNextPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageNext;
+			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
+			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -645,7 +650,9 @@ namespace Commons.Forms
 		private void btnLastPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageMax;
+			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
+			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -670,10 +677,16 @@ namespace Commons.Forms
 			int temp;
 			// PageSize is set only when the text parses as an integer and differs from the current
 			// size. Because the setter writes txtTmpSize.Text back, the comparison stops a repeat
-			// assignment.
+			// assignment. A typed size then has the host load the page again.
 			if (pageSizeStr != PageSize.ToString()
 				&& int.TryParse(txtTmpSize.Text.Trim(), out temp))
+			{
 				PageSize = Convert.ToInt32(txtTmpSize.Text.Trim());
+				if (CurrentPageChanged != null)
+				{
+					CurrentPageChanged(this, null);
+				}
+			}
 		}
 	}
 }

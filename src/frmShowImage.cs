@@ -31,6 +31,10 @@ namespace Commons.Forms
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.pictureBox1.Image != null))
+            {
+                this.pictureBox1.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -39,7 +43,8 @@ namespace Commons.Forms
         }
 
         /// <summary>
-        /// Opens the file read-only. Returns null when the file does not exist.
+        /// Opens the file read-only and copies it into memory, which the image keeps, so the file is
+        /// closed at once. Returns null when the file does not exist.
         /// </summary>
         public Image GetImage(string path)
         {
@@ -47,7 +52,9 @@ namespace Commons.Forms
             {
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    Image image = Image.FromStream(stream);
+                    MemoryStream memory = new MemoryStream();
+                    stream.CopyTo(memory);
+                    Image image = Image.FromStream(memory);
                     stream.Close();
                     return image;
                 }

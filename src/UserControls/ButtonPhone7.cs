@@ -133,11 +133,13 @@ namespace Commons.Forms.UserControls {
 
         /// <summary>
         /// Icon and label forward their moves here, so the hover look holds while the pointer is
-        /// over a child control. A new Font is created on every mouse move.
+        /// over a child control. The bold Font is made only when the caption is not bold yet.
         /// </summary>
         private void ButtonPhone7_MouseMove(object sender, MouseEventArgs e) {
             BackgroundImage = backgroundImageHover;
-            lblBtnText.Font = new Font(lblBtnText.Font.FontFamily, lblBtnText.Font.Size, FontStyle.Bold);
+            if (!lblBtnText.Font.Bold) {
+                lblBtnText.Font = new Font(lblBtnText.Font.FontFamily, lblBtnText.Font.Size, FontStyle.Bold);
+            }
         }
 
         /// <summary>

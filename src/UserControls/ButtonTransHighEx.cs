@@ -229,11 +229,13 @@ namespace Commons.Forms.UserControls
                 Rectangle titleRect = new Rectangle(0, 0, Width, Height);
 
                 g.FillRectangle(titleBrush, titleRect);
+                titleBrush.Dispose();
 
                 SolidBrush backBrush = new SolidBrush(Color.FromArgb(230, 232, 120, 20));
                 Rectangle kplxRect = new Rectangle(36, 150, this.Width - 36, 80);
 
                 g.FillRectangle(backBrush, kplxRect);
+                backBrush.Dispose();
             }
             else
             {
@@ -241,6 +243,7 @@ namespace Commons.Forms.UserControls
                 Rectangle kplxRect = new Rectangle(36, 150, this.Width - 36, 80);
 
                 g.FillRectangle(backBrush, kplxRect);
+                backBrush.Dispose();
             }
 
             Font xsFont = new Font("微软雅黑", 28);
@@ -250,6 +253,8 @@ namespace Commons.Forms.UserControls
             // Here the caption is drawn at a fixed point, (48,165), in a fixed 28-point font,
             // independent of ButtonTextFont.
             g.DrawString(buttonText, xsFont, xsbrush, new PointF(48, 165));
+            xsFont.Dispose();
+            xsbrush.Dispose();
 
         }
 
@@ -276,6 +281,7 @@ namespace Commons.Forms.UserControls
                 if (this.imageNoAuthority != null)
                     g.DrawImage(this.imageNoAuthority, 0, 0, this.Width, this.Height);
             }
+            titleBrush.Dispose();
         }
 
         #region 重写的事件处理函数

@@ -143,6 +143,7 @@ namespace Commons.Forms.UserControls
                 // 30.
                 g.DrawString(text, ButtonTextFont, brush, new PointF((this.Width * 0.5F) - (newSize.Width * 0.5F), (this.Height * 0.5F) - (newSize.Height * 0.5F)));
             }
+            brush.Dispose();
         }
 
         #region 鼠标事件

@@ -142,6 +142,7 @@ namespace Commons.Forms.UserControls
                 // A 3-pixel line, 5 pixels above the bottom edge; for Height 30 it is centred on y
                 // = 25 across the full width.
                 g.DrawLine(p, 0, this.Height - 5, this.Width, this.Height - 5);
+                p.Dispose();
             }
         }
 

@@ -105,6 +105,9 @@ namespace Commons.Forms.Tests
                 Ui.Raise(button, "OnMouseMove", Ui.Left());
                 Assert.Same(Green, button.BackgroundImage);
                 Assert.True(caption.Font.Bold);
+                Font bold = caption.Font;
+                Ui.Raise(button, "OnMouseMove", Ui.Left());
+                Assert.Same(bold, caption.Font);
                 Ui.Raise(button, "OnMouseLeave", EventArgs.Empty);
                 Assert.Same(Red, button.BackgroundImage);
                 Assert.False(caption.Font.Bold);

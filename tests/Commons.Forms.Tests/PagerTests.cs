@@ -30,7 +30,7 @@ namespace Commons.Forms.Tests
 
                 Find<Button>(pager, "btnNextPage").PerformClick();
                 Assert.Equal(1, pager.PageIndex);
-                Assert.True(raised > 0);
+                Assert.Equal(1, raised);
                 Find<Button>(pager, "btnLastPage").PerformClick();
                 Find<Button>(pager, "btnNextPage").PerformClick();
                 Assert.Equal(2, pager.PageIndex);
@@ -48,6 +48,7 @@ namespace Commons.Forms.Tests
 
                 Find<TextEdit>(pager, "txtTmpSize").Text = "50";
                 Assert.Equal(50, pager.PageSize);
+                Assert.Equal(2, raised);
             }
         }
 
@@ -69,6 +70,9 @@ namespace Commons.Forms.Tests
             pager.PageSize = 0;
             pager.TotalRecord = 3;
             Assert.Equal(2, pager.PageMax);
+            pager.PageSize = 2;
+            Assert.Equal(new[] { "1 / 2", "2 / 2" }, Find<ComboBoxEdit>(pager, "cmbPageNo").Items.Cast<string>());
+            Assert.Equal("每页 2 条，共 2 页，总计 3 条记录。", Find<LabelControl>(pager, "lblPageInfo").Text);
         }
 
         [Fact]
@@ -113,6 +117,8 @@ namespace Commons.Forms.Tests
             Assert.Equal(2, pager.PageIndex);
             Assert.Equal("3/3", pager.lblIndex.Text);
             Assert.Equal(1, raised);
+            pager.TotalRecord = 20;
+            Assert.Equal("1/1", pager.lblIndex.Text);
         }
     }
 }
