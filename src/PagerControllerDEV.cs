@@ -612,9 +612,7 @@ namespace Commons.Forms
 		private void btnFirstPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageMin;
-			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
-			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				// The event arguments are null. Handlers read the state from the sender's
@@ -626,9 +624,7 @@ namespace Commons.Forms
 		private void btnPrevPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PagePrev;
-			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
-			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -638,9 +634,7 @@ namespace Commons.Forms
 		private void btnNextPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageNext;
-			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
-			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -650,9 +644,7 @@ namespace Commons.Forms
 		private void btnLastPage_Click(object sender, EventArgs e)
 		{
 			this.PageIndex = this.PageMax;
-			cmbPageNo.SelectedIndexChanged -= new EventHandler(cmbPageNo_SelectedIndexChanged);
 			cmbPageNo.SelectedIndex = this.PageIndex;
-			cmbPageNo.SelectedIndexChanged += new EventHandler(cmbPageNo_SelectedIndexChanged);
 			if (CurrentPageChanged != null)
 			{
 				CurrentPageChanged(this, null);
@@ -662,6 +654,8 @@ namespace Commons.Forms
 
 		private void cmbPageNo_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			// A button has already moved PageIndex to this page and raises CurrentPageChanged itself.
+			if (cmbPageNo.SelectedIndex == this.PageIndex) return;
 			this.PageIndex = cmbPageNo.SelectedIndex;
 			if (CurrentPageChanged != null)
 			{
