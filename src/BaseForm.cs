@@ -83,10 +83,10 @@ namespace Commons.Forms
             // This is a static DevExpress setting, so it applies to every editor in the process,
             // not only to this form.
             RepositoryItem.EditValueChangedFiringDelay = 999999;
-            // 0x5a0 is 1440 and 0x640 is 1600. Any screen wider than 1440 and taller than 900
-            // counts as the 1920x1080 layout, e.g. 1600x1050; one wider than 1440 and 900 high,
-            // e.g. 1600x900, counts as the 1600x900 layout.
-            if ((this.width > 0x5a0) && (this.heigth > 900))
+            // Any screen wider than 1440 and taller than 900 counts as the 1920x1080 layout, e.g.
+            // 1600x1050; one wider than 1440 and 900 high, e.g. 1600x900, counts as the 1600x900
+            // layout.
+            if ((this.width > 1440) && (this.heigth > 900))
             {
                 Is1920And1080 = true;
             }
@@ -95,11 +95,11 @@ namespace Commons.Forms
                 // Only the 1920 flag is reset here. The other two flags keep their earlier values
                 // unless a branch below assigns them.
                 Is1920And1080 = false;
-                if ((this.width > 0x640) && (this.heigth > 900))
+                if ((this.width > 1600) && (this.heigth > 900))
                 {
                     Is1600And900 = false;
                 }
-                else if ((this.width > 0x5a0) && (this.heigth >= 900))
+                else if ((this.width > 1440) && (this.heigth >= 900))
                 {
                     Is1440And900 = false;
                     Is1600And900 = true;
@@ -145,14 +145,14 @@ namespace Commons.Forms
         public void GetPageID()
         {
             string fullName = base.GetType().FullName;
-            int index = base.GetType().FullName.IndexOf('.') + 1;
-            string str2 = fullName.Substring(index, fullName.Length - index);
+            int index = fullName.IndexOf('.') + 1;
+            string pageName = fullName.Substring(index, fullName.Length - index);
             ACS_Parking.BLL.pb_pagemenu pagemenu = new ACS_Parking.BLL.pb_pagemenu();
-            int num2 = pagemenu.Get_PageID(str2);
+            int id = pagemenu.Get_PageID(pageName);
             // A lookup result of 0 or less leaves the previous PageID in place.
-            if (num2 > 0)
+            if (id > 0)
             {
-                PageID = num2;
+                PageID = id;
             }
         }
 
@@ -174,11 +174,11 @@ namespace Commons.Forms
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(BaseForm));
             base.SuspendLayout();
-            base.Appearance.BackColor = Color.FromArgb(0xeb, 0xec, 0xef);
+            base.Appearance.BackColor = Color.FromArgb(235, 236, 239);
             base.Appearance.Options.UseBackColor = true;
             base.AutoScaleDimensions = new SizeF(7f, 14f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x188, 0xed);
+            base.ClientSize = new Size(392, 237);
             base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.Name = "BaseForm";
             Load += new EventHandler(BaseForm_Load);
@@ -215,44 +215,43 @@ namespace Commons.Forms
         }
 
         /// <summary>
-        /// 0x400 is 1024 and 0x3e8 is 1000. Screens narrower than 1000, or a type outside 0–2,
-        /// return false and leave the size untouched. Type 0 uses 85% of the screen, so 1920x1080
-        /// becomes 1632x918. Type 1 uses 85% of the given size, and type 2 uses 30% of its width
-        /// and 85% of its height.
+        /// Screens narrower than 1000, or a type outside 0–2, return false and leave the size
+        /// untouched. Type 0 uses 85% of the screen, so 1920x1080 becomes 1632x918. Type 1 uses 85%
+        /// of the given size, and type 2 uses 30% of its width and 85% of its height.
         /// </summary>
         public bool SetSize(Size size, int type)
         {
             int width = 0;
             int heigth = 0;
-            if ((this.width > 0x400) && (type == 0))
+            if ((this.width > 1024) && (type == 0))
             {
-                width = Convert.ToInt32((double) (this.width * 0.85));
-                heigth = Convert.ToInt32((double) (this.heigth * 0.85));
+                width = Convert.ToInt32(this.width * 0.85);
+                heigth = Convert.ToInt32(this.heigth * 0.85);
             }
-            else if (((this.width <= 0x400) && (this.width >= 0x3e8)) && (type == 0))
+            else if (((this.width <= 1024) && (this.width >= 1000)) && (type == 0))
             {
-                width = Convert.ToInt32((double) (this.width * 0.85));
-                heigth = Convert.ToInt32((double) (this.heigth * 0.85));
+                width = Convert.ToInt32(this.width * 0.85);
+                heigth = Convert.ToInt32(this.heigth * 0.85);
             }
-            else if ((this.width > 0x400) && (type == 1))
+            else if ((this.width > 1024) && (type == 1))
             {
-                width = Convert.ToInt32((double) (size.Width * 0.85));
-                heigth = Convert.ToInt32((double) (size.Height * 0.85));
+                width = Convert.ToInt32(size.Width * 0.85);
+                heigth = Convert.ToInt32(size.Height * 0.85);
             }
-            else if (((this.width <= 0x400) && (this.width >= 0x3e8)) && (type == 1))
+            else if (((this.width <= 1024) && (this.width >= 1000)) && (type == 1))
             {
-                width = Convert.ToInt32((double) (size.Width * 0.85));
-                heigth = Convert.ToInt32((double) (size.Height * 0.85));
+                width = Convert.ToInt32(size.Width * 0.85);
+                heigth = Convert.ToInt32(size.Height * 0.85);
             }
-            else if ((this.width > 0x400) && (type == 2))
+            else if ((this.width > 1024) && (type == 2))
             {
-                width = Convert.ToInt32((double) (size.Width * 0.3));
-                heigth = Convert.ToInt32((double) (size.Height * 0.85));
+                width = Convert.ToInt32(size.Width * 0.3);
+                heigth = Convert.ToInt32(size.Height * 0.85);
             }
-            else if (((this.width <= 0x400) && (this.width >= 0x3e8)) && (type == 2))
+            else if (((this.width <= 1024) && (this.width >= 1000)) && (type == 2))
             {
-                width = Convert.ToInt32((double) (size.Width * 0.3));
-                heigth = Convert.ToInt32((double) (size.Height * 0.85));
+                width = Convert.ToInt32(size.Width * 0.3);
+                heigth = Convert.ToInt32(size.Height * 0.85);
             }
             else
             {
