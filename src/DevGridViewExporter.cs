@@ -20,12 +20,11 @@ namespace Commons.Forms
     public class DevGridViewExporter : Component
     {
         /// <summary>
-        /// 0x2710 is 10000, 0x10000 is 65536 (the .xls row limit) and 0x100000 is 1048576 (the
-        /// .xlsx row limit).
+        /// The batch size, and the .xls and .xlsx row limits.
         /// </summary>
-        private const int BigBatchCount = 0x2710;
-        private const int Excel03MaxRowCount = 0x10000;
-        private const int Excel07MaxRowCount = 0x100000;
+        private const int BigBatchCount = 10000;
+        private const int Excel03MaxRowCount = 65536;
+        private const int Excel07MaxRowCount = 1048576;
 
         public DevGridViewExporter()
         {
@@ -50,54 +49,53 @@ namespace Commons.Forms
             {
                 throw new ArgumentNullException("getEntitiesPaged");
             }
-            int num = getTotalCountFunc();
+            int totalCount = getTotalCountFunc();
             // An empty result and more than 10000 rows each need a Yes before going on.
-            if ((num == 0) && (XtraMessageBox.Show(this.Owner, Properties.Resources.ExportRecordCountZeroConfirmFormat, this.Owner.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
+            if ((totalCount == 0) && (XtraMessageBox.Show(this.Owner, Properties.Resources.ExportRecordCountZeroConfirmFormat, this.Owner.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
             {
                 return;
             }
-            if ((num > 0x2710) && (XtraMessageBox.Show(this.Owner, string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportTooManyRecordsConfirmFormat, new object[] { num }), this.Owner.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
+            if ((totalCount > BigBatchCount) && (XtraMessageBox.Show(this.Owner, string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportTooManyRecordsConfirmFormat, totalCount), this.Owner.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
             {
                 return;
             }
             if (excelPreferential)
             {
                 this.SaveFileDialog.Filter = "excel文件（*.xls）|*.xls";
-                this.SaveFileDialog.FileName = string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportExcelFileNameFormat, new object[] { this.Owner.Text, DateTime.Now });
+                this.SaveFileDialog.FileName = string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportExcelFileNameFormat, this.Owner.Text, DateTime.Now);
             }
             else
             {
                 // Only the Excel branch sets a filter. This branch keeps whatever filter the
                 // dialog already has.
-                this.SaveFileDialog.FileName = string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportHtmlFileNameFormat, new object[] { this.Owner.Text, DateTime.Now });
+                this.SaveFileDialog.FileName = string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportHtmlFileNameFormat, this.Owner.Text, DateTime.Now);
             }
             if (this.SaveFileDialog.ShowDialog(this.Owner) != DialogResult.OK)
             {
                 return;
             }
             // Page count rounded up: 25000 rows gives 3.
-            int num2 = (num / 0x2710) + (((num % 0x2710) == 0) ? 0 : 1);
+            int pageCount = (totalCount / BigBatchCount) + (((totalCount % BigBatchCount) == 0) ? 0 : 1);
             this.GridControl.DataSource = null;
             if (this.PagerController != null)
             {
                 // Sets the pager to one page holding every record, matching the grid that is about
                 // to be filled.
-                this.PagerController.PageSize = num;
-                this.PagerController.TotalRecord = num;
+                this.PagerController.PageSize = totalCount;
+                this.PagerController.TotalRecord = totalCount;
             }
             this.ProgressBarControl.Visible = true;
             this.ProgressBarControl.EditValue = 0;
-            this.ProgressBarControl.Properties.Maximum = num2;
+            this.ProgressBarControl.Properties.Maximum = pageCount;
             List<object> dataSource = new List<object>();
-            // Runs num/10000 + 1 times, with page indexes from 0. For 20000 rows it asks for pages
-            // 0, 1 and 2, and the last one is expected to be empty. Each call must return a
+            // Runs totalCount/10000 + 1 times, with page indexes from 0. For 20000 rows it asks for
+            // pages 0, 1 and 2, and the last one is expected to be empty. Each call must return a
             // non-null array.
-            for (int i = 0; i <= (num / 0x2710); i++)
+            for (int i = 0; i <= (totalCount / BigBatchCount); i++)
             {
                 this.ProgressBarControl.EditValue = i;
                 this.Owner.Update();
-                object[] collection = getEntitiesPaged(i, 0x2710);
-                dataSource.AddRange(collection);
+                dataSource.AddRange(getEntitiesPaged(i, BigBatchCount));
             }
             this.ProgressBarControl.EditValue = this.ProgressBarControl.Properties.Maximum;
             this.Owner.Update();
@@ -111,11 +109,11 @@ namespace Commons.Forms
                     // Excel path: below 65536 rows uses .xls, below 1048576 uses .xlsx, and
                     // anything larger uses text. Other path: HTML below 65536 rows, text
                     // otherwise. The file name takes the extension of what is written.
-                    if (num < 0x10000)
+                    if (totalCount < Excel03MaxRowCount)
                     {
                         provider = new ExportXlsProvider(fileName);
                     }
-                    else if (num < 0x100000)
+                    else if (totalCount < Excel07MaxRowCount)
                     {
                         fileName = Path.ChangeExtension(fileName, ".xlsx");
                         provider = new ExportXlsxProvider(fileName);
@@ -126,7 +124,7 @@ namespace Commons.Forms
                         provider = new ExportTxtProvider(fileName);
                     }
                 }
-                else if (num < 0x10000)
+                else if (totalCount < Excel03MaxRowCount)
                 {
                     provider = new ExportHtmlProvider(fileName);
                 }
@@ -155,7 +153,7 @@ namespace Commons.Forms
             this.ProgressBarControl.EditValue = this.ProgressBarControl.Properties.Maximum;
             this.ProgressBarControl.Visible = false;
             this.Owner.Update();
-            XtraMessageBox.Show(this.Owner, string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportSuccessfulFormat, new object[] { fileName }), this.Owner.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            XtraMessageBox.Show(this.Owner, string.Format(CultureInfo.InvariantCulture, Properties.Resources.ExportSuccessfulFormat, fileName), this.Owner.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         [Description("待导出的表控件")]
