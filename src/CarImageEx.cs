@@ -31,14 +31,14 @@ namespace Commons.Forms
         }
 
 
-        int p;
-        public int CarImageID { get => p; set => p = value; }
+        int carImageID;
+        public int CarImageID { get => carImageID; set => carImageID = value; }
 
-        object q;
+        object objModel;
         public object ObjModel
         {
-            get => q;
-            set => q = value;
+            get => objModel;
+            set => objModel = value;
         }
 
         #endregion

@@ -20,8 +20,7 @@ namespace Commons.Forms
                 {
                     this.pictureBox1.Image.Dispose();
                 }
-                Image image = GetImage(path);
-                this.pictureBox1.Image = image;
+                this.pictureBox1.Image = GetImage(path);
             }
         }
 
@@ -70,15 +69,15 @@ namespace Commons.Forms
             this.pictureBox1.Dock = DockStyle.Fill;
             this.pictureBox1.Location = new Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0x27b, 462);
+            this.pictureBox1.Size = new Size(635, 462);
             this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
-            base.Appearance.BackColor = Color.FromArgb(0xeb, 0xec, 0xef);
+            base.Appearance.BackColor = Color.FromArgb(235, 236, 239);
             base.Appearance.Options.UseBackColor = true;
             base.AutoScaleDimensions = new SizeF(7f, 14f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x27b, 462);
+            base.ClientSize = new Size(635, 462);
             base.Controls.Add(this.pictureBox1);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "frmShowImage";
