@@ -92,10 +92,10 @@ namespace Commons.Forms.UserControls
                 {
                     if (!string.IsNullOrEmpty(this.buttonText))
                     {
-                        SizeF ef = g.MeasureString(this.buttonText, this.ButtonTextFont);
+                        SizeF textSize = g.MeasureString(this.buttonText, this.ButtonTextFont);
                         // Centred text: a 120x40 button with text measuring 60x20 draws it at
                         // (30,10).
-                        g.DrawString(this.buttonText, this.ButtonTextFont, brush, new PointF((((float) this.Width) * 0.5f) - (ef.Width * 0.5f), (((float) this.Height) * 0.5f) - (ef.Height * 0.5f)));
+                        g.DrawString(this.buttonText, this.ButtonTextFont, brush, new PointF((this.Width * 0.5f) - (textSize.Width * 0.5f), (this.Height * 0.5f) - (textSize.Height * 0.5f)));
                     }
                 }
                 else if (this.imageNoAuthority != null)

@@ -26,12 +26,12 @@ namespace Commons.Forms.UserControls {
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             // 
-            // ButtonTransEx
+            // ButtonTransHighEx
             // 
             this.BackColor = System.Drawing.Color.Black;
             this.Cursor = System.Windows.Forms.Cursors.Hand;
             this.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ButtonTransEx_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ButtonTransHighEx_Paint);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
         }

@@ -190,7 +190,7 @@ namespace Commons.Forms.UserControls
         /// Every mouse state paints the default image. Hover and click differ only in the overlays
         /// that DrawButtonImage adds.
         /// </summary>
-        private void ButtonTransEx_Paint(object sender, PaintEventArgs pe)
+        private void ButtonTransHighEx_Paint(object sender, PaintEventArgs pe)
         {
             Graphics g = pe.Graphics;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -225,36 +225,35 @@ namespace Commons.Forms.UserControls
             // at alpha 230. Otherwise the band is black at alpha 200.
             if (mouseActionType == MouseActionType.Hover || mouseActionType == MouseActionType.Click)
             {
-                SolidBrush titleBrush = new SolidBrush(Color.FromArgb(100, 0, 0, 0));
-                Rectangle titleRect = new Rectangle(0, 0, Width, Height);
+                SolidBrush dimBrush = new SolidBrush(Color.FromArgb(100, 0, 0, 0));
+                Rectangle dimRect = new Rectangle(0, 0, Width, Height);
 
-                g.FillRectangle(titleBrush, titleRect);
-                titleBrush.Dispose();
+                g.FillRectangle(dimBrush, dimRect);
+                dimBrush.Dispose();
 
                 SolidBrush backBrush = new SolidBrush(Color.FromArgb(230, 232, 120, 20));
-                Rectangle kplxRect = new Rectangle(36, 150, this.Width - 36, 80);
+                Rectangle bandRect = new Rectangle(36, 150, this.Width - 36, 80);
 
-                g.FillRectangle(backBrush, kplxRect);
+                g.FillRectangle(backBrush, bandRect);
                 backBrush.Dispose();
             }
             else
             {
                 SolidBrush backBrush = new SolidBrush(Color.FromArgb(200, 0, 0, 0));
-                Rectangle kplxRect = new Rectangle(36, 150, this.Width - 36, 80);
+                Rectangle bandRect = new Rectangle(36, 150, this.Width - 36, 80);
 
-                g.FillRectangle(backBrush, kplxRect);
+                g.FillRectangle(backBrush, bandRect);
                 backBrush.Dispose();
             }
 
-            Font xsFont = new Font("微软雅黑", 28);
-            SolidBrush xsbrush = new SolidBrush(Color.White);
-            SizeF xsSize = g.MeasureString(buttonText, ButtonTextFont);
+            Font captionFont = new Font("微软雅黑", 28);
+            SolidBrush captionBrush = new SolidBrush(Color.White);
 
             // Here the caption is drawn at a fixed point, (48,165), in a fixed 28-point font,
             // independent of ButtonTextFont.
-            g.DrawString(buttonText, xsFont, xsbrush, new PointF(48, 165));
-            xsFont.Dispose();
-            xsbrush.Dispose();
+            g.DrawString(buttonText, captionFont, captionBrush, new PointF(48, 165));
+            captionFont.Dispose();
+            captionBrush.Dispose();
 
         }
 

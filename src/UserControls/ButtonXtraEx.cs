@@ -94,21 +94,21 @@ namespace Commons.Forms.UserControls
             {
                 // A selected button shows the click image and falls back to the hover image when
                 // none is set.
-                if (ImageBtnMouseClick != null) this.Image = (Image)ImageBtnMouseClick; else this.Image = (Image)imageBtnClick; 
+                if (ImageBtnMouseClick != null) this.Image = ImageBtnMouseClick; else this.Image = imageBtnClick; 
             }
             else
             {
                 switch (mouseActionType)
                 {
                     case MouseActionType.None:
-                        this.Image = (Image)imageBtnDefault; break;
+                        this.Image = imageBtnDefault; break;
                     case MouseActionType.Hover:
-                        this.Image = (Image)imageBtnClick; break;
+                        this.Image = imageBtnClick; break;
                     case MouseActionType.Click:
-                        if (ImageBtnMouseClick != null) this.Image = (Image)ImageBtnMouseClick; else this.Image = (Image)imageBtnClick;
+                        if (ImageBtnMouseClick != null) this.Image = ImageBtnMouseClick; else this.Image = imageBtnClick;
                         break;
                     default:
-                        this.Image = (Image)imageBtnDefault; break;
+                        this.Image = imageBtnDefault; break;
                 }
             }
             // The image is drawn first so the caption sits on top of it.
@@ -152,7 +152,7 @@ namespace Commons.Forms.UserControls
         {
             // Any mouse button toggles selection, but only when a click image is set, so the
             // button stays selected after a press and the next press clears it.
-            if (ImageBtnMouseClick != null) isSelected = !isSelected ? true : false;
+            if (ImageBtnMouseClick != null) isSelected = !isSelected;
             if (mevent.Button == MouseButtons.Left)
             {
                 mouseActionType = MouseActionType.Click;
