@@ -668,14 +668,14 @@ namespace Commons.Forms
 		private void txtTmpSize_EditValueChanged(object sender, EventArgs e)
 		{
 			string pageSizeStr = txtTmpSize.Text.Trim();
-			int temp;
+			int size;
 			// PageSize is set only when the text parses as an integer and differs from the current
 			// size. Because the setter writes txtTmpSize.Text back, the comparison stops a repeat
 			// assignment. A typed size then has the host load the page again.
 			if (pageSizeStr != PageSize.ToString()
-				&& int.TryParse(txtTmpSize.Text.Trim(), out temp))
+				&& int.TryParse(pageSizeStr, out size))
 			{
-				PageSize = Convert.ToInt32(txtTmpSize.Text.Trim());
+				PageSize = size;
 				if (CurrentPageChanged != null)
 				{
 					CurrentPageChanged(this, null);
