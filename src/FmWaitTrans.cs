@@ -10,7 +10,6 @@ namespace Commons.Forms
     /// </summary>
     public class FmWaitTrans : BaseForm
     {
-        private DevExpress.XtraEditors.PictureEdit pictureEdit1;
         public string Msg = string.Empty;
         private IContainer components = null;
 

@@ -13,7 +13,7 @@ namespace Commons.Forms
         /// <summary>
         /// 当前页,默认值0
         /// </summary>
-        [System.ComponentModel.Description("当前页,默认值0"),]
+        [System.ComponentModel.Description("当前页,默认值0")]
         public int PageIndex
         {
             set
@@ -33,7 +33,7 @@ namespace Commons.Forms
         /// <summary>
         /// 总记录数
         /// </summary>
-        [System.ComponentModel.Description("总记录数"),]
+        [System.ComponentModel.Description("总记录数")]
         public int TotalRecord
         {
             get { return totalRecord; }
