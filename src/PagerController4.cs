@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
 using DevExpress.XtraGrid;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Utils;
 using System.Drawing;
 

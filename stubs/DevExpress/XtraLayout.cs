@@ -94,14 +94,3 @@ namespace DevExpress.XtraLayout.Utils
         public int Bottom { get; private set; }
     }
 }
-
-namespace DevExpress.XtraLayout.Customization
-{
-    /// <summary>
-    /// PagerController4 imports this namespace and calls nothing in it; this class only makes it
-    /// exist.
-    /// </summary>
-    internal static class NamespaceAnchor
-    {
-    }
-}
