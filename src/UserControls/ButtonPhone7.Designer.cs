@@ -38,7 +38,7 @@ namespace Commons.Forms.UserControls {
             this.lblBtnText.TabIndex = 2;
             this.lblBtnText.Text = "按钮文字";
             this.lblBtnText.Click += new System.EventHandler(this.lblBtnText_Click);
-            this.lblBtnText.MouseLeave += new System.EventHandler(this.picIcon_MouseLeave);
+            this.lblBtnText.MouseLeave += new System.EventHandler(this.lblBtnText_MouseLeave);
             this.lblBtnText.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lblBtnText_MouseMove);
             // 
             // picIcon
